@@ -1,0 +1,6 @@
+namespace XIDE3D
+{
+	public class SceneManager
+	{
+	}
+}
