@@ -53,7 +53,7 @@ public class Rendering
 		this.UpOffset = 0f;
 	}
 
-	public unsafe void TransformCameraUser([MarshalAs(UnmanagedType.U1)] bool lmbDown, [MarshalAs(UnmanagedType.U1)] bool rmbDown, float x, float y)
+	public void TransformCameraUser([MarshalAs(UnmanagedType.U1)] bool lmbDown, [MarshalAs(UnmanagedType.U1)] bool rmbDown, float x, float y)
 	{
 
 		// While the button is up, the start point follows the cursor so a later press does not
@@ -78,14 +78,14 @@ public class Rendering
 
 		if (!rmbDown)
 		{
-			this.startZ = (float)y;
+			this.startZ = y;
 		}
 		else
 		{
 			// The right button zooms from vertical motion only, at the same 0.001 per pixel as
 			// rotation.
 			this.lastZ = (y - this.startZ) * 0.001f + this.lastZ;
-			this.startZ = (float)y;
+			this.startZ = y;
 		}
 
 	}
