@@ -23,17 +23,16 @@ public class Rendering
 	{
 		// dwTimeCur must be updated before this is called, or the counter never advances past a
 		// second.
-		uint num = this.dwTimeCur;
 
 		// Unsigned subtraction keeps the one-second check correct when the tick count wraps past
 		// uint.MaxValue.
-		if (num - this.lastTick >= 1000u)
+		if (this.dwTimeCur - this.lastTick >= 1000u)
 		{
 			// lastFrameRate keeps the count for the last full second, while frameRate counts
 			// frames in the current one.
 			this.lastFrameRate = this.frameRate;
 			this.frameRate = 0;
-			this.lastTick = num;
+			this.lastTick = this.dwTimeCur;
 		}
 		this.frameRate++;
 	}
